@@ -13,7 +13,7 @@ namespace FenteTia
     /// and cleared together when the last sink is removed, so a null list means nothing is advised.
     /// Every add and remove locks this instance.
     /// </summary>
-    internal sealed class DSoldevioCtlEvents3_EventProvider : DSoldevioCtlEvents3_Event, IDisposable
+    internal sealed partial class DSoldevioCtlEvents3_EventProvider : DSoldevioCtlEvents3_Event, IDisposable
     {
         /// <summary>
         /// Taken from the control in the constructor and kept for the provider's lifetime, so Init
