@@ -54,16 +54,20 @@ namespace ActionMan
 
 			// The ProgID mapping exists only while the template is imported.
 			SwitchAutoIntegrate( true );
-
-			var client = new PromtCtlDirectionsClass();
-			client.Initialize( "DSETUP" );
-			// Prompts and progress are turned off so the import runs without user input.
-			client.ImportOverwritePrompt = false;
-			client.ImportShowProgress = false;
-			var templatesIface = client.get_Templates( dirId ) as IPromtCtlTemplates3;
-			templatesIface.ImportTemplate2( templ, true, true );
-
-			SwitchAutoIntegrate( false );
+			try
+			{
+				var client = new PromtCtlDirectionsClass();
+				client.Initialize( "DSETUP" );
+				// Prompts and progress are turned off so the import runs without user input.
+				client.ImportOverwritePrompt = false;
+				client.ImportShowProgress = false;
+				var templatesIface = client.get_Templates( dirId ) as IPromtCtlTemplates3;
+				templatesIface.ImportTemplate2( templ, true, true );
+			}
+			finally
+			{
+				SwitchAutoIntegrate( false );
+			}
 		}
 
 		public static void AutosetRootFolderK9( System.Collections.Generic.Dictionary<string, string> prms )
