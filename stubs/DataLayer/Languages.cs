@@ -1,6 +1,8 @@
 // Stand-in for the translation data library's language helpers: languages, and directions that
 // join a source and a target language.
 using System;
+using System.Globalization;
+using System.Linq;
 
 namespace Promt
 {
@@ -11,23 +13,20 @@ namespace Promt
 	{
 		En = 1,
 		Ru = 2,
-		De = 3,
+		Ge = 3,
 		Fr = 4,
-		Es = 5,
+		Sp = 5,
 		It = 6
 	}
-}
 
-namespace Promt.NoRef
-{
 	/// <summary>
 	/// A direction id holds its source language in the high byte and its target in the low one.
 	/// Its prefix is the two languages' letters ("er": English to Russian), its RFC prefix their
 	/// codes ("en-ru").
 	/// </summary>
-	public static class DirIds
+	public static class SlidExtensions
 	{
-		private static readonly Slid[] Langs = { Slid.En, Slid.Ru, Slid.De, Slid.Fr, Slid.Es, Slid.It };
+		private static readonly Slid[] Langs = { Slid.En, Slid.Ru, Slid.Ge, Slid.Fr, Slid.Sp, Slid.It };
 		private const string Letters = "ergfsi";
 		private static readonly string[] Codes = { "en", "ru", "de", "fr", "es", "it" };
 
@@ -41,18 +40,33 @@ namespace Promt.NoRef
 			return (Slid)( dirId >> 8 );
 		}
 
+		public static Slid GetSourceSlid( this int dirId )
+		{
+			return dirId.GetSource();
+		}
+
 		public static Slid GetTarget( this int dirId )
 		{
 			return (Slid)( dirId & 0xFF );
 		}
 
+		private static Slid LetterToSlid( char letter )
+		{
+			int index = Letters.IndexOf( char.ToLowerInvariant( letter ) );
+			if( index < 0 )
+			{
+				throw new ArgumentException( $"Unknown language letter '{letter}'" );
+			}
+			return Langs[ index ];
+		}
+
 		public static int PrefixToDirId( this string prefix )
 		{
-			if( prefix == null || prefix.Length != 2 || Letters.IndexOf( char.ToLowerInvariant( prefix[ 0 ] ) ) < 0 || Letters.IndexOf( char.ToLowerInvariant( prefix[ 1 ] ) ) < 0 )
+			if( prefix == null || prefix.Length != 2 )
 			{
 				throw new ArgumentException( $"Unknown direction prefix '{prefix}'" );
 			}
-			return Langs[ Letters.IndexOf( char.ToLowerInvariant( prefix[ 0 ] ) ) ].MakeDirId( Langs[ Letters.IndexOf( char.ToLowerInvariant( prefix[ 1 ] ) ) ] );
+			return LetterToSlid( prefix[ 0 ] ).MakeDirId( LetterToSlid( prefix[ 1 ] ) );
 		}
 
 		public static string DirIdToPrefix( this int dirId )
@@ -60,9 +74,64 @@ namespace Promt.NoRef
 			return new string( new[] { Letters[ Array.IndexOf( Langs, dirId.GetSource() ) ], Letters[ Array.IndexOf( Langs, dirId.GetTarget() ) ] } );
 		}
 
+		public static string ToPrefix( this int dirId )
+		{
+			return dirId.DirIdToPrefix();
+		}
+
 		public static string DirIdToRFCPrefix( this int dirId )
 		{
 			return Codes[ Array.IndexOf( Langs, dirId.GetSource() ) ] + "-" + Codes[ Array.IndexOf( Langs, dirId.GetTarget() ) ];
+		}
+
+		/// <summary>
+		/// The language of an RFC code such as "en" or "en-US".
+		/// </summary>
+		public static Slid RFCPrefixToSlid( this string code )
+		{
+			int index = Array.IndexOf( Codes, code.Split( '-' )[ 0 ].ToLowerInvariant() );
+			if( index < 0 )
+			{
+				throw new ArgumentException( $"Unknown language code '{code}'" );
+			}
+			return Langs[ index ];
+		}
+
+		public static int SlidToLCID( this Slid slid )
+		{
+			return new CultureInfo( Codes[ Array.IndexOf( Langs, slid ) ] ).LCID;
+		}
+
+		/// <summary>
+		/// Every direction between two different languages.
+		/// </summary>
+		public static int[] GetAllDirIdsRaw()
+		{
+			return Langs.SelectMany( s => Langs.Where( t => t != s ).Select( t => s.MakeDirId( t ) ) ).ToArray();
+		}
+	}
+}
+
+namespace Promt.NoRef
+{
+	/// <summary>
+	/// The direction helpers for code that holds no reference to the data library itself.
+	/// </summary>
+	public static class DirIds
+	{
+		public static int PrefixToDirId( this string prefix )
+		{
+			return SlidExtensions.PrefixToDirId( prefix );
+		}
+
+		public static Slid GetSource( this int dirId )
+		{
+			return SlidExtensions.GetSource( dirId );
+		}
+
+		public static Slid GetTarget( this int dirId )
+		{
+			return SlidExtensions.GetTarget( dirId );
 		}
 	}
 }

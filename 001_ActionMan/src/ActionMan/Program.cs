@@ -9,7 +9,7 @@ namespace ActionMan
 	/// </summary>
 	public static class Program
 	{
-		private static readonly Type[] ActionTypes = { typeof( Kernel9Actions ), typeof( SetupActions ) };
+		private static readonly Type[] ActionTypes = { typeof( KernelActions ), typeof( Kernel9Actions ), typeof( SetupActions ) };
 
 		[STAThread]
 		public static int Main( string[] args )
