@@ -649,10 +649,11 @@ namespace ActionMan
                 td.Memories = tbl.Elements4Topic(topic, SKInfo.SKType.TM).Select(x => x.Id).ToArray();
 
                 // The universal topic is not created: its Id is pointed at the general topic, and
-                // that topic's data is replaced by td below.
+                // that topic's data is replaced by td here.
                 if (topic.Name.ToLower() == "universal")
                 {
                     topic.Id = dm.GetGeneralTopicInfo(topic.DirId).Guid;
+                    dm.GetDirectionDataProvider(topic.DirId).UpdateTopicData(topic.Id, td);
                     continue;
                 }
 
