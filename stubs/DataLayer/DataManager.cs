@@ -54,13 +54,10 @@ namespace Promt.Data
 		{
 			get
 			{
-				return Change( s =>
+				return Read( s => s.Applications.FirstOrDefault( a => a.Name == applicationName ) ) ?? Change( s =>
 				{
-					ApplicationInfo app = s.Applications.FirstOrDefault( a => a.Name == applicationName );
-					if( app == null )
-					{
-						s.Applications.Add( app = new ApplicationInfo { Guid = Guid.NewGuid(), Name = applicationName, EveryoneId = BuildinPrincipals.EveryoneId } );
-					}
+					var app = new ApplicationInfo { Guid = Guid.NewGuid(), Name = applicationName, EveryoneId = BuildinPrincipals.EveryoneId };
+					s.Applications.Add( app );
 					return app;
 				} );
 			}
@@ -289,30 +286,34 @@ namespace Promt.Data
 		}
 
 		/// <summary>
-		/// Keeps the file's non-empty lines, the inner topics, in this database and in the ED one;
-		/// null when it holds none.
+		/// Keeps the file under the key in each manager's database when it holds a non-empty line,
+		/// and returns those lines; null when it holds none.
 		/// </summary>
-		public string[] ImportInnerTopics( string path, DataManager edManager )
+		private static string[] KeepLines( string key, string path, params DataManager[] managers )
 		{
-			string[] topics = File.ReadAllLines( path ).Where( l => l.Trim().Length > 0 ).ToArray();
-			if( topics.Length == 0 )
+			string[] lines = File.ReadAllLines( path ).Where( l => l.Trim().Length > 0 ).ToArray();
+			if( lines.Length == 0 )
 			{
 				return null;
 			}
-			KeepFile( "innertopics", path );
-			edManager.KeepFile( "innertopics", path );
-			return topics;
+			foreach( DataManager manager in managers )
+			{
+				manager.KeepFile( key, path );
+			}
+			return lines;
+		}
+
+		/// <summary>
+		/// The inner topics, kept in this database and in the ED one.
+		/// </summary>
+		public string[] ImportInnerTopics( string path, DataManager edManager )
+		{
+			return KeepLines( "innertopics", path, this, edManager );
 		}
 
 		public string[] ImportTextTypesAllData( string path )
 		{
-			string[] textTypes = File.ReadAllLines( path ).Where( l => l.Trim().Length > 0 ).ToArray();
-			if( textTypes.Length == 0 )
-			{
-				return null;
-			}
-			KeepFile( "texttypes", path );
-			return textTypes;
+			return KeepLines( "texttypes", path, this );
 		}
 
 		public void AddIFConvertersFromFolder( string folder )
@@ -614,11 +615,6 @@ namespace Promt.Data
 		public SmtModelData GetSmtModelData( Guid id )
 		{
 			return Read( s => s.SmtModelData[ id ] );
-		}
-
-		internal void SetSmtModelDataRaw( Guid id, byte[] data )
-		{
-			Change( s => s.SmtModelData[ id ] = Store.Deserialize<SmtModelData>( data ) );
 		}
 
 		public void AddSmtModelService( Guid model, Guid service )

@@ -20,7 +20,7 @@ namespace Promt.Providers
 
 		public void SetSmtModelData( Guid id, byte[] data )
 		{
-			new DataManager( BuildinPrincipals.SystemId, ConnectionString ).SetSmtModelDataRaw( id, data );
+			Store.Change( ConnectionString, s => s.SmtModelData[ id ] = Store.Deserialize<SmtModelData>( data ) );
 		}
 
 		private static string BackupFolder( string serverCs )
