@@ -68,7 +68,7 @@ namespace Tests
 			DataManager.SetupDb( ProgramLib.MakeMainCS(), "OldAP", Promt.Data.Database.PromtDbType.AP );
 			var old = new ApplicationProvider( oldServer );
 			Guid? id = null;
-			Assert.Equal( 0, old.aspnet_Membership_CreateUser( "PROMT", "anna", "hash", "salt", "anna@example.org", null, null, true, new DateTime( 2020, 1, 1 ), ref id, false, 1 ) );
+			Assert.Equal( 0, old.aspnet_Membership_CreateUser( "PROMT", "anna", "hash", "salt", "anna@example.org", "Pet?", "cat", true, new DateTime( 2020, 1, 1 ), ref id, false, 1 ) );
 			old.aspnet_Membership_CreateUser( "Other", "bob", "hash2", "salt2", "bob@example.org", null, null, true, DateTime.Now, ref id, false, 1 );
 
 			Assert.Equal( "Application not exists in the old server", Assert.Throws<Exception>( () => Run( "CopyUsers", "application=None", "from_as=" + oldServer ) ).Message );

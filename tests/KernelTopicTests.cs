@@ -92,7 +92,7 @@ namespace Tests
 			// Installed again, the same-named topic is replaced.
 			Run( "InstallTopicCollection", table );
 			Assert.Equal( law, Topic( "er", "Law" ).Guid );
-			Run( "CheckTopicsData", Table( lawRows ) );
+			Run( "CheckTopicsData", table );
 
 			Guid missingTopic = Guid.NewGuid(), missingDict = Guid.NewGuid(), missingTm = Guid.NewGuid();
 			Tmx( "other.tmx" );

@@ -76,7 +76,7 @@ namespace Promt.Providers
 		}
 
 		/// <summary>
-		/// Rows: user name, email, password, comment, approved, created, last login, last activity,
+		/// Rows: user name, email, password question, comment, approved, created, last login, last activity,
 		/// password changed, user id, locked out, last lockout.
 		/// </summary>
 		public IEnumerable<object[]> aspnet_Membership_GetAllUsers( string applicationName, int pageIndex, int pageSize, ref int totalRecords )
@@ -85,7 +85,7 @@ namespace Promt.Providers
 			totalRecords = users.Length;
 			return users.Skip( pageIndex * pageSize ).Take( pageSize ).Select( m => new object[]
 			{
-				m.UserName, m.Email, m.Password, m.Comment, m.IsApproved, m.CreateDate, m.LastLoginDate,
+				m.UserName, m.Email, m.PasswordQuestion, m.Comment, m.IsApproved, m.CreateDate, m.LastLoginDate,
 				m.LastActivityDate, m.LastPasswordChangedDate, m.UserId, m.IsLockedOut, m.LastLockoutDate
 			} ).ToArray();
 		}
@@ -119,7 +119,7 @@ namespace Promt.Providers
 				s.Members.Add( new MemberRecord
 				{
 					Application = applicationName, UserName = userName, UserId = id, Email = email, Password = password,
-					PasswordSalt = passwordSalt, PasswordFormat = passwordFormat, IsApproved = isApproved, CreateDate = createDate,
+					PasswordSalt = passwordSalt, PasswordFormat = passwordFormat, PasswordQuestion = passwordQuestion, IsApproved = isApproved, CreateDate = createDate,
 					LastLoginDate = createDate, LastActivityDate = createDate, LastPasswordChangedDate = createDate, LastLockoutDate = createDate
 				} );
 				return 0;

@@ -131,6 +131,7 @@ namespace Promt.Data
 		public string Password;
 		public string PasswordSalt;
 		public int PasswordFormat;
+		public string PasswordQuestion;
 		public string Comment;
 		public bool IsApproved;
 		public bool IsLockedOut;

@@ -903,9 +903,9 @@ namespace ActionMan
 
                 td.Memories = tbl.Elements4Topic(topic, SKInfo.SKType.TM).Select(x => x.Id).ToArray();
 
-                // The default topic is not checked; for the others, only topic, preprocessor and
-                // rule Ids are compared, not the dictionary or memory lists.
-                if (topic.Name.ToLower() != "default")
+                // The universal topic is not checked (it is not created); for the others, only topic,
+                // preprocessor and rule Ids are compared, not the dictionary or memory lists.
+                if (topic.Name.ToLower() != "universal")
                 {
                     if (!topicsByDir.TryGetValue(topic.DirId, out TopicInfo[] topics))
                         topicsByDir.Add(topic.DirId, topics = dm.GetTopics(topic.DirId));
@@ -1641,7 +1641,7 @@ namespace ActionMan
             {
                 var userN = rec[0].String();
                 var email = rec[1].String();
-                var psw = rec[2].String();
+                var pswQuestion = rec[2].String();
                 var cmnt = rec[3].String();
                 var isApproved = rec[4].Boolean();
                 var creatDate = rec[5].DateTime();
@@ -1653,7 +1653,7 @@ namespace ActionMan
                 var lastLockedOutDate = rec[11].DateTime();
                 var pswRes = oldAS.aspnet_Membership_GetPasswordWithFormat(fromAppName, rec[0].String(), 
                     false, DateTime.UtcNow).Single();
-                var tmpEmail = pswRes[0].String();
+                var psw = pswRes[0].String();
                 var password = pswRes[1].Int32();
                 var passwordSalt = pswRes[2].String();
                 var failedAttempts = pswRes[3].Int32();
