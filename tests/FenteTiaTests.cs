@@ -3,6 +3,7 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
 using System.Runtime.InteropServices;
+using System.Threading;
 using FenteTia;
 using Xunit;
 
@@ -76,6 +77,15 @@ namespace Tests
 			Assert.Equal( 1, Raise( source, eventName ) );
 
 			( (IDisposable)provider ).Dispose();
+			Assert.Equal( 0, Raise( source, eventName ) );
+
+			// A provider that is never disposed unadvises its sinks when it is finalized.
+			// Made on a thread of its own, so no stack of this one still holds it.
+			var thread = new Thread( () => Call( CreateProvider( source ), "add_" + eventName, Handler( provider, eventName ) ) );
+			thread.Start();
+			thread.Join();
+			GC.Collect();
+			GC.WaitForPendingFinalizers();
 			Assert.Equal( 0, Raise( source, eventName ) );
 		}
 

@@ -331,7 +331,7 @@ namespace FenteTia
   /// Unadvises every sink left and releases the connection point. Like a finalizer it drops any
   /// exception.
   /// </summary>
-  public void Finalize()
+  ~DSoldevioCtlEvents2_EventProvider()
   {
    lock(this)
    {

@@ -513,7 +513,7 @@ namespace FenteTia
   /// Unadvises every sink left and releases the connection point. Like a finalizer it drops any
   /// exception.
   /// </summary>
-  public void Finalize()
+  ~DSoldevioCtlEvents3_EventProvider()
   {
    lock(this)
    {

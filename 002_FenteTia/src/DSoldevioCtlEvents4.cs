@@ -525,7 +525,7 @@ namespace FenteTia
   /// Unadvises every sink left and releases the connection point. Like a finalizer it drops any
   /// exception.
   /// </summary>
-  public void Finalize()
+  ~DSoldevioCtlEvents4_EventProvider()
   {
    lock(this)
    {

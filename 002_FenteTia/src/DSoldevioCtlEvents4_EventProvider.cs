@@ -37,12 +37,12 @@ namespace FenteTia
 		}
 
 		/// <summary>
-		/// Runs the finalizer's cleanup directly, then calls SuppressFinalize so the GC does not
+		/// Runs the finalizer's cleanup through reflection, then calls SuppressFinalize so the GC does not
 		/// run the same cleanup a second time for this object.
 		/// </summary>
 		public void Dispose()
 		{
-			Finalize();
+			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			System.GC.SuppressFinalize(this);
 		}
 

@@ -1328,7 +1328,7 @@ namespace FenteTia {
         }
         
         public void Dispose() {
-            this.Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             // After the explicit Finalize call, this stops the garbage collector from calling the
             // finalizer a second time.
             System.GC.SuppressFinalize(this);

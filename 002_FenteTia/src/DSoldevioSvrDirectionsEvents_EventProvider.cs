@@ -1454,7 +1454,7 @@ namespace FenteTia
 
 		public void Dispose()
 		{
-			Finalize();
+			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			// Suppressing finalization after the call keeps the garbage collector from invoking
 			// the finalizer for this object later.
 			System.GC.SuppressFinalize(this);

@@ -65,7 +65,7 @@ namespace FenteTia
   /// Unadvises every sink left and releases the connection point. Like a finalizer it drops any
   /// exception.
   /// </summary>
-  public void Finalize()
+  ~ISoldevioGOTEvents_EventProvider()
   {
    lock(this)
    {

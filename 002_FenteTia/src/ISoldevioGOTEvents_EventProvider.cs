@@ -136,7 +136,7 @@ namespace FenteTia
 
   public void Dispose()
   {
-    Finalize();
+    typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
     System.GC.SuppressFinalize(this);
   }
  }

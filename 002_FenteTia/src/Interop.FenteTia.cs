@@ -1785,9 +1785,9 @@ namespace FenteTia
 
         public void Dispose()
         {
-            // Runs Finalize directly, then tells the runtime not to call the finalizer again for
+            // Runs the finalizer through reflection, then tells the runtime not to call the finalizer again for
             // this object.
-            Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
     }
