@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using ActionMan;
 using ActionMan.Gui;
@@ -40,6 +42,26 @@ namespace Tests
 			Directory.Delete( Path.Combine( clientFolder, "UserData" ), true );
 			Assert.NotEqual( 0, Support.StartProcess( client, $"-save-user-data \"{zip}\"", true, true, out output ) );
 			Assert.Throws<Win32Exception>( () => Support.StartProcess( Path.Combine( root, "missing.exe" ), "", true, true, out output ) );
+
+			// Under a relative root folder no client runs, so Save reports the error and stays.
+			ProgramLib.RootFolder = "relative";
+			var timer = new Timer { Interval = 200 };
+			timer.Tick += ( sender, e ) =>
+			{
+				foreach( Form form in Application.OpenForms.Cast<Form>().Where( f => f.Modal ).ToArray() )
+				{
+					Buttons( form ).FirstOrDefault( b => b.Text == "Save" || b.Text == "OK" )?.PerformClick();
+				}
+			};
+			timer.Start();
+			typeof( Goodbye ).GetMethod( "bnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic ).Invoke( page, new object[] { null, EventArgs.Empty } );
+			timer.Dispose();
+			Assert.NotEqual( Localizer.Localize( "userDataSaved" ), page.Controls.Find( "lblSaveData", true ).Single().Text );
+		}
+
+		private static IEnumerable<Button> Buttons( Control parent )
+		{
+			return parent.Controls.OfType<Button>().Concat( parent.Controls.Cast<Control>().SelectMany( Buttons ) );
 		}
 	}
 }

@@ -17,7 +17,7 @@ namespace ActionMan
 			{
 				if( on )
 				{
-					var key = Registry.ClassesRoot.CreateSubKey( @"AIDS.PrmtAutoIntegrate.3\CLSID" );
+					using var key = Registry.ClassesRoot.CreateSubKey( @"AIDS.PrmtAutoIntegrate.3\CLSID" );
 					if( key != null )
 					{
 						key.SetValue( null, "{AB52CC4E-40AF-4161-AEED-37ACD61B3433}" );
@@ -76,7 +76,7 @@ namespace ActionMan
 			ProgramLib.SetVariable( "RootFolder", null );
 
 			// The variable is cleared first, so a missing key leaves no stale root folder.
-			var regKey32 = Registry.LocalMachine.OpenSubKey( @"SOFTWARE\PROject MT\PRMT9\Folders" );
+			using var regKey32 = Registry.LocalMachine.OpenSubKey( @"SOFTWARE\PROject MT\PRMT9\Folders" );
 			if( regKey32 != null && regKey32.ValueCount > 0 )
 			{
 				ProgramLib.SetVariable( "RootFolder", regKey32.GetValue( "Root" ) as string );
@@ -85,7 +85,7 @@ namespace ActionMan
 
 		private static string GetProductLanguageK9()
 		{
-			var key = Registry.LocalMachine.OpenSubKey( @"SOFTWARE\PROject MT\PRMT9" );
+			using var key = Registry.LocalMachine.OpenSubKey( @"SOFTWARE\PROject MT\PRMT9" );
 			if( key != null && key.ValueCount > 0 )
 			{
 				// PrmtLangID must be an integer LCID; 1033 gives "en". Any other type makes the

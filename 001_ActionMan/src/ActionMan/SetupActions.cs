@@ -17,7 +17,7 @@ namespace ActionMan
 		public static void AutosetRootFolder( Dictionary<string, string> prms )
 		{
 			string productName = ProgramLib.GetVariable( "ProductName" );
-			var regKey = Registry.LocalMachine.OpenSubKey( $@"SOFTWARE\PROject MT\{productName}\Folders" );
+			using var regKey = Registry.LocalMachine.OpenSubKey( $@"SOFTWARE\PROject MT\{productName}\Folders" );
 			string root = regKey?.GetValue( "Root" ) as string;
 			if( string.IsNullOrEmpty( root ) )
 			{

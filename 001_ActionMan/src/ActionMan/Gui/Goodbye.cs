@@ -50,7 +50,7 @@ namespace ActionMan.Gui
 			{
 				if( sfd.ShowDialog() == DialogResult.OK )
 				{
-					bool succeeded = true;
+					bool succeeded = false;
 					try
 					{
 						string promtClient = @"Clients\Desktop\Promt.Desktop.exe";

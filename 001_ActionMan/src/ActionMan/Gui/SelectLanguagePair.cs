@@ -50,7 +50,7 @@ namespace ActionMan.Gui
 			if( choices.Count > 0 )
 			{
 				// The guard matters because First() throws when no licence file produced a choice.
-				flpChoices.Controls.OfType<RadioButton>().First().Select();
+				flpChoices.Controls.OfType<RadioButton>().First().Checked = true;
 			}
 		}
 
