@@ -101,7 +101,7 @@ namespace ActionMan
             // db selects the Main or ED database; the name must match a Db member exactly, because
             // case is not ignored here.
             var db = (Db)Enum.Parse(typeof(Db), Parameters.GetOptional(prms, "db", Db.Main.ToString()));
-            var dm = (db == Db.ED) ? (EDDataManager) : (DataManager);
+            var dm = (db == Db.ED) ? EDDataManager : DataManager;
             int dirId = Parameters.GetDirId(prms);
             // A direction the user can already see is left as it is, so running this again does
             // nothing.
@@ -155,8 +155,8 @@ namespace ActionMan
         {
             // AllDirections is read by reflection from a non-public instance property; if that
             // property is renamed or its type changes, the cast yields null and Select throws.
-            var properyInfo = dm.GetType().GetProperty("AllDirections", BindingFlags.NonPublic | BindingFlags.Instance);
-            var allDirections = properyInfo.GetValue(dm, null);
+            var propertyInfo = dm.GetType().GetProperty("AllDirections", BindingFlags.NonPublic | BindingFlags.Instance);
+            var allDirections = propertyInfo.GetValue(dm, null);
             return (allDirections as DirectionInfo[]).Select(x => x.Id).ToArray();
         }
 
@@ -917,18 +917,18 @@ namespace ActionMan
                     }
                     else
                     {
-                        var td11 = dm.GetTopicData(topic.DirId, topic.Id);
+                        var storedData = dm.GetTopicData(topic.DirId, topic.Id);
 
                         foreach (var preproc in topic.Preprocs)
                         {
-                            if (!td11.Preprocessors.Any(x => x.Id == preproc.Id))
+                            if (!storedData.Preprocessors.Any(x => x.Id == preproc.Id))
                                 if (!missing.ContainsKey(preproc.Id.ToString()))
                                     missing.Add(preproc.Id.ToString(), "Preprocessor");
                         }
 
                         foreach (var rule in topic.Rules)
                         {
-                            if (!td11.Rules.Any(x => x.RuleId == rule.RuleId))
+                            if (!storedData.Rules.Any(x => x.RuleId == rule.RuleId))
                                 if (!missing.ContainsKey(rule.RuleId.ToString()))
                                     missing.Add(rule.RuleId, "Rule");
                         }
@@ -1376,11 +1376,11 @@ namespace ActionMan
                 // auto copies the SMT model set on the general topic onto the named profile; the
                 // profile name is matched without case and must be unique.
                 Guid translatorGuid = DataManager.GetTopics(dirId).Single(x => x.Name.ToLowerInvariant() == profile.ToLowerInvariant()).Guid;
-                var translarProfileData = DataManager.GetTopicData(dirId, translatorGuid);
+                var translatorProfileData = DataManager.GetTopicData(dirId, translatorGuid);
 
-                translarProfileData.SetSmtModel(smtGuid);
+                translatorProfileData.SetSmtModel(smtGuid);
 
-                DataManager.UpdateTopicData(dirId, translatorGuid, translarProfileData);
+                DataManager.UpdateTopicData(dirId, translatorGuid, translatorProfileData);
             }
             else
             {
@@ -1589,7 +1589,7 @@ namespace ActionMan
             // Only the first folder that holds zip files is used; the break skips the remaining
             // folders.
             var folders = new[] { ProgramLib.InstallDataFolder, ProgramLib.ParentFolder };
-            var supportedDirectons = SlidExtensions.GetAllDirIdsRaw().Select(x => x.DirIdToPrefix()).ToArray();
+            var supportedDirections = SlidExtensions.GetAllDirIdsRaw().Select(x => x.DirIdToPrefix()).ToArray();
             int counter = 0;
             foreach (var f in folders)
             {
@@ -1601,7 +1601,7 @@ namespace ActionMan
                         var name = Path.GetFileNameWithoutExtension(file).ToLowerInvariant();
                         // The direction comes from the file name prefix, so a file named like the
                         // direction prefix plus something else is installed for that direction.
-                        var dir = supportedDirectons.FirstOrDefault(x => name.StartsWith(x));
+                        var dir = supportedDirections.FirstOrDefault(x => name.StartsWith(x));
                         if (dir != null)
                         {
                             // The direction is removed and set up again as smt, which drops
@@ -1654,19 +1654,19 @@ namespace ActionMan
                 var pswRes = oldAS.aspnet_Membership_GetPasswordWithFormat(fromAppName, rec[0].String(), 
                     false, DateTime.UtcNow).Single();
                 var psw = pswRes[0].String();
-                var password = pswRes[1].Int32();
+                var passwordFormat = pswRes[1].Int32();
                 var passwordSalt = pswRes[2].String();
                 var failedAttempts = pswRes[3].Int32();
                 var failedAnswers = pswRes[4].Int32();
-                var pswChangeDate = pswRes[5].Boolean();
-                var lastLockoutDate = pswRes[6].DateTime();
-                var lastPasswordChangedDateRes = pswRes[7].DateTime();
+                var isApprovedRes = pswRes[5].Boolean();
+                var lastLoginDateRes = pswRes[6].DateTime();
+                var lastActivityDateRes = pswRes[7].DateTime();
                 Guid? newid = Guid.Empty;
                 // The stored password hash, salt and format are copied as they are, so users keep
                 // their passwords; an existing user makes the result non-zero, which throws.
                 var res = asp.aspnet_Membership_CreateUser(appName, userN, psw, 
                     passwordSalt, email, null, null, isApproved, creatDate, ref newid, 
-                    false, password);
+                    false, passwordFormat);
                 if (res != 0)
                     throw new Exception("User cannot be added to new server, check if already exists");
                 dp.AddUser(userN);

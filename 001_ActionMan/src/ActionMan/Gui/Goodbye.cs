@@ -13,7 +13,7 @@ namespace ActionMan.Gui
 			InitializeComponent();
 
 			lblText.Text = string.Format( Localizer.Localize( "Goodbye_Text" ), ProgramLib.GetVariable( "ProductName" ) );
-			lblSaveData.Text = string.Format( Localizer.Localize( "SaveData_Text" ) );
+			lblSaveData.Text = Localizer.Localize( "SaveData_Text" );
 			bnSave.Text = Localizer.Localize( "SaveData_Btn" );
 		}
 

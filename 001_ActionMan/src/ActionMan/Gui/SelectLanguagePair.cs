@@ -65,24 +65,24 @@ namespace ActionMan.Gui
 			{
 				// The id is the text before "license.lic", so "abcdlicense.lic" gives "abcd".
 				// Other names keep their full text and fail the length check.
-				string slid = file.Name.Split( new[] { "license.lic" }, StringSplitOptions.None ).First();
+				string licenseId = file.Name.Split( new[] { "license.lic" }, StringSplitOptions.None ).First();
 
-				if( string.IsNullOrWhiteSpace( slid ) || slid.Length != 4 )
+				if( string.IsNullOrWhiteSpace( licenseId ) || licenseId.Length != 4 )
 				{
 					continue;
 				}
 
 				// Only the first two characters decide the direction.
-				string srcAcr = slid.Substring( 0, 2 );
-				int tslid = srcAcr.PrefixToDirId();
-				string src = Localizer.Localize( $"Lang_{(int)tslid.GetSource()}" );
-				string dst = Localizer.Localize( $"Lang_{(int)tslid.GetTarget()}" );
+				string dirPrefix = licenseId.Substring( 0, 2 );
+				int dirId = dirPrefix.PrefixToDirId();
+				string src = Localizer.Localize( $"Lang_{(int)dirId.GetSource()}" );
+				string dst = Localizer.Localize( $"Lang_{(int)dirId.GetTarget()}" );
 
 				string caption = $"{src} - {dst} - {src}";
 
 				// Keys cannot collide, because each one is a distinct file name with a fixed
 				// suffix removed.
-				res.Add( slid, caption );
+				res.Add( licenseId, caption );
 			}
 
 			return res;
