@@ -1086,12 +1086,11 @@ namespace FenteTia
                         do
                         {
                             DSoldevioCtlEvents3_SinkHelper helper = (DSoldevioCtlEvents3_SinkHelper) this.m_aEventSinkHelpers[index];
-                            // The double negation reads as "delegate set and equal to handler".
                             // Sinks subscribed for other events have this field null and are
                             // skipped. Equals compares target and method, so a new delegate built
                             // from the same method and instance matches. Only the first match is
                             // removed.
-                            if (!((helper.m_AddDictionaryDelegate == null) || !helper.m_AddDictionaryDelegate.Equals(handler)))
+                            if ((helper.m_AddDictionaryDelegate != null) && helper.m_AddDictionaryDelegate.Equals(handler))
                             {
                                 // The helper leaves the list before Unadvise, so even if Unadvise
                                 // throws, the list no longer refers to it.
@@ -1132,7 +1131,7 @@ namespace FenteTia
 
         /// <summary>
         /// Unsubscribes one AddTemplate handler, matching on m_AddTemplateDelegate; the same
-        /// negated test as remove_AddDictionary.
+        /// test as remove_AddDictionary.
         /// </summary>
         public void remove_AddTemplate(DSoldevioCtlEvents3_AddTemplateEventHandler handler)
         {
@@ -1148,7 +1147,7 @@ namespace FenteTia
                         do
                         {
                             DSoldevioCtlEvents3_SinkHelper helper = (DSoldevioCtlEvents3_SinkHelper) this.m_aEventSinkHelpers[index];
-                            if (!((helper.m_AddTemplateDelegate == null) || !helper.m_AddTemplateDelegate.Equals(handler)))
+                            if ((helper.m_AddTemplateDelegate != null) && helper.m_AddTemplateDelegate.Equals(handler))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);

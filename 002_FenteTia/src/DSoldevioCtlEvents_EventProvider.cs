@@ -61,7 +61,7 @@ namespace FenteTia {
             // A failure HRESULT from the container surfaces as an exception before the fields
             // below are assigned, so m_ConnectionPoint and the list stay as they were.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             // A new empty list each time Init runs. Any earlier list was already dropped together
             // with the released connection point.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();

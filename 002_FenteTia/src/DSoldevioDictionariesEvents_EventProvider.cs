@@ -41,7 +41,7 @@ namespace FenteTia
     // Through interop, a failing HRESULT here surfaces as an exception. The assignment below is
     // then skipped, so m_ConnectionPoint stays null and the next add tries again.
     m_ConnectionPointContainer.FindConnectionPoint(ref theFid, out pConnectionPoint);
-    m_ConnectionPoint = ((IConnectionPoint)(pConnectionPoint));
+    m_ConnectionPoint = pConnectionPoint;
     m_aEventSinkHelpers = new ArrayList();
   }
 
@@ -62,13 +62,13 @@ namespace FenteTia
       DSoldevioDictionariesEvents_SinkHelper helper = new DSoldevioDictionariesEvents_SinkHelper();
       int cookie = 0;
       // Advise runs before the helper joins the list, so if it throws, nothing is recorded.
-      m_ConnectionPoint.Advise(((object)(helper)), out cookie);
+      m_ConnectionPoint.Advise(helper, out cookie);
       // Unadvise needs this cookie later to drop exactly this connection and no other.
       helper.m_dwCookie = cookie;
       // The delegate is set only after Advise, so a notification arriving in between reaches a
       // helper with no handler yet.
       helper.m_UseDictionaryDelegate = uh;
-      m_aEventSinkHelpers.Add(((object)(helper)));
+      m_aEventSinkHelpers.Add(helper);
     }
   }
 
@@ -128,10 +128,10 @@ namespace FenteTia
       }
       DSoldevioDictionariesEvents_SinkHelper helper = new DSoldevioDictionariesEvents_SinkHelper();
       int cookie = 0;
-      m_ConnectionPoint.Advise(((object)(helper)), out cookie);
+      m_ConnectionPoint.Advise(helper, out cookie);
       helper.m_dwCookie = cookie;
       helper.m_UnuseDictionaryDelegate = uh;
-      m_aEventSinkHelpers.Add(((object)(helper)));
+      m_aEventSinkHelpers.Add(helper);
     }
   }
 
@@ -180,10 +180,10 @@ namespace FenteTia
       }
       DSoldevioDictionariesEvents_SinkHelper helper = new DSoldevioDictionariesEvents_SinkHelper();
       int cookie = 0;
-      m_ConnectionPoint.Advise(((object)(helper)), out cookie);
+      m_ConnectionPoint.Advise(helper, out cookie);
       helper.m_dwCookie = cookie;
       helper.m_AddDictionaryDelegate = uh;
-      m_aEventSinkHelpers.Add(((object)(helper)));
+      m_aEventSinkHelpers.Add(helper);
     }
   }
 
@@ -231,10 +231,10 @@ namespace FenteTia
       }
       DSoldevioDictionariesEvents_SinkHelper helper = new DSoldevioDictionariesEvents_SinkHelper();
       int cookie = 0;
-      m_ConnectionPoint.Advise(((object)(helper)), out cookie);
+      m_ConnectionPoint.Advise(helper, out cookie);
       helper.m_dwCookie = cookie;
       helper.m_RemoveDictionaryDelegate = uh;
-      m_aEventSinkHelpers.Add(((object)(helper)));
+      m_aEventSinkHelpers.Add(helper);
     }
   }
 
@@ -282,10 +282,10 @@ namespace FenteTia
       }
       DSoldevioDictionariesEvents_SinkHelper helper = new DSoldevioDictionariesEvents_SinkHelper();
       int cookie = 0;
-      m_ConnectionPoint.Advise(((object)(helper)), out cookie);
+      m_ConnectionPoint.Advise(helper, out cookie);
       helper.m_dwCookie = cookie;
       helper.m_ChangeDictionaryDelegate = uh;
-      m_aEventSinkHelpers.Add(((object)(helper)));
+      m_aEventSinkHelpers.Add(helper);
     }
   }
 
@@ -333,10 +333,10 @@ namespace FenteTia
       }
       DSoldevioDictionariesEvents_SinkHelper helper = new DSoldevioDictionariesEvents_SinkHelper();
       int cookie = 0;
-      m_ConnectionPoint.Advise(((object)(helper)), out cookie);
+      m_ConnectionPoint.Advise(helper, out cookie);
       helper.m_dwCookie = cookie;
       helper.m_UseAllDelegate = uh;
-      m_aEventSinkHelpers.Add(((object)(helper)));
+      m_aEventSinkHelpers.Add(helper);
     }
   }
 
@@ -384,10 +384,10 @@ namespace FenteTia
       }
       DSoldevioDictionariesEvents_SinkHelper helper = new DSoldevioDictionariesEvents_SinkHelper();
       int cookie = 0;
-      m_ConnectionPoint.Advise(((object)(helper)), out cookie);
+      m_ConnectionPoint.Advise(helper, out cookie);
       helper.m_dwCookie = cookie;
       helper.m_UnuseAllDelegate = uh;
-      m_aEventSinkHelpers.Add(((object)(helper)));
+      m_aEventSinkHelpers.Add(helper);
     }
   }
 
@@ -435,10 +435,10 @@ namespace FenteTia
       }
       DSoldevioDictionariesEvents_SinkHelper helper = new DSoldevioDictionariesEvents_SinkHelper();
       int cookie = 0;
-      m_ConnectionPoint.Advise(((object)(helper)), out cookie);
+      m_ConnectionPoint.Advise(helper, out cookie);
       helper.m_dwCookie = cookie;
       helper.m_ChangeDictIndexDelegate = uh;
-      m_aEventSinkHelpers.Add(((object)(helper)));
+      m_aEventSinkHelpers.Add(helper);
     }
   }
 
@@ -486,10 +486,10 @@ namespace FenteTia
       }
       DSoldevioDictionariesEvents_SinkHelper helper = new DSoldevioDictionariesEvents_SinkHelper();
       int cookie = 0;
-      m_ConnectionPoint.Advise(((object)(helper)), out cookie);
+      m_ConnectionPoint.Advise(helper, out cookie);
       helper.m_dwCookie = cookie;
       helper.m_ChangeDictInfoDelegate = uh;
-      m_aEventSinkHelpers.Add(((object)(helper)));
+      m_aEventSinkHelpers.Add(helper);
     }
   }
 
@@ -537,10 +537,10 @@ namespace FenteTia
       }
       DSoldevioDictionariesEvents_SinkHelper helper = new DSoldevioDictionariesEvents_SinkHelper();
       int cookie = 0;
-      m_ConnectionPoint.Advise(((object)(helper)), out cookie);
+      m_ConnectionPoint.Advise(helper, out cookie);
       helper.m_dwCookie = cookie;
       helper.m_BeforeRemoveDictionaryDelegate = uh;
-      m_aEventSinkHelpers.Add(((object)(helper)));
+      m_aEventSinkHelpers.Add(helper);
     }
   }
 
@@ -588,10 +588,10 @@ namespace FenteTia
       }
       DSoldevioDictionariesEvents_SinkHelper helper = new DSoldevioDictionariesEvents_SinkHelper();
       int cookie = 0;
-      m_ConnectionPoint.Advise(((object)(helper)), out cookie);
+      m_ConnectionPoint.Advise(helper, out cookie);
       helper.m_dwCookie = cookie;
       helper.m_OverwriteDictionaryDelegate = uh;
-      m_aEventSinkHelpers.Add(((object)(helper)));
+      m_aEventSinkHelpers.Add(helper);
     }
   }
 
@@ -639,10 +639,10 @@ namespace FenteTia
       }
       DSoldevioDictionariesEvents_SinkHelper helper = new DSoldevioDictionariesEvents_SinkHelper();
       int cookie = 0;
-      m_ConnectionPoint.Advise(((object)(helper)), out cookie);
+      m_ConnectionPoint.Advise(helper, out cookie);
       helper.m_dwCookie = cookie;
       helper.m_ChangeAllDelegate = uh;
-      m_aEventSinkHelpers.Add(((object)(helper)));
+      m_aEventSinkHelpers.Add(helper);
     }
   }
 
@@ -690,10 +690,10 @@ namespace FenteTia
       }
       DSoldevioDictionariesEvents_SinkHelper helper = new DSoldevioDictionariesEvents_SinkHelper();
       int cookie = 0;
-      m_ConnectionPoint.Advise(((object)(helper)), out cookie);
+      m_ConnectionPoint.Advise(helper, out cookie);
       helper.m_dwCookie = cookie;
       helper.m_DeleteEntriesDelegate = uh;
-      m_aEventSinkHelpers.Add(((object)(helper)));
+      m_aEventSinkHelpers.Add(helper);
     }
   }
 

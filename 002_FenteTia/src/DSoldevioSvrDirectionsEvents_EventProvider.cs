@@ -43,7 +43,7 @@ namespace FenteTia
 			// If the container does not support this interface, the call fails here. In that case
 			// neither field is assigned, so the next add tries Init again.
 			m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)ppCP;
+			m_ConnectionPoint = ppCP;
 			// Starts a fresh list. Any earlier list was set to null when the connection point was
 			// released, so no stale helpers carry over.
 			m_aEventSinkHelpers = new System.Collections.ArrayList();

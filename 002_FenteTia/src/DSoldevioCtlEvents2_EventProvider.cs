@@ -61,7 +61,7 @@ namespace FenteTia
             // In that case neither field below is assigned, both stay null, and the next add
             // retries Init from scratch.
             m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out connectionPoint);
-            m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+            m_ConnectionPoint = connectionPoint;
             // The list is created only after the lookup succeeded, so a non-null list always comes
             // with a non-null connection point.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -78,10 +78,9 @@ namespace FenteTia
             {
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
                 int cookie = default;
-                var cdoLock = this;
                 // Every add and remove accessor of every event locks on this same instance. Init,
                 // Advise, list changes and the final release therefore never interleave.
-                lock (cdoLock)
+                lock (this)
                 {
                     // The connection point is null both before the first subscription and after
                     // the last handler of any event was removed. Init rebuilds both the connection
@@ -93,7 +92,6 @@ namespace FenteTia
                     // A fresh helper per subscription. Two adds of the same delegate produce two
                     // helpers and two cookies.
                     sinkHelper = new DSoldevioCtlEvents2_SinkHelper();
-                    cookie = 0;
                     // Advise runs before the helper enters the list. If it throws, the helper is
                     // never recorded, so no remove will try to Unadvise a cookie that was never
                     // issued.
@@ -111,8 +109,7 @@ namespace FenteTia
             {
                 int count = default;
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     // Null means nothing is subscribed. Removing before any add, or after the last
                     // remove, does nothing and does not throw.
@@ -179,15 +176,13 @@ namespace FenteTia
             {
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
                 int cookie = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_ConnectionPoint == null)
                     {
                         Init();
                     }
                     sinkHelper = new DSoldevioCtlEvents2_SinkHelper();
-                    cookie = 0;
                     m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_UnuseDictionaryDelegate = value;
@@ -198,8 +193,7 @@ namespace FenteTia
             {
                 int count = default;
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_aEventSinkHelpers != null)
                     {
@@ -246,15 +240,13 @@ namespace FenteTia
             {
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
                 int cookie = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_ConnectionPoint == null)
                     {
                         Init();
                     }
                     sinkHelper = new DSoldevioCtlEvents2_SinkHelper();
-                    cookie = 0;
                     m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_AddDictionaryDelegate = value;
@@ -265,8 +257,7 @@ namespace FenteTia
             {
                 int count = default;
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_aEventSinkHelpers != null)
                     {
@@ -310,15 +301,13 @@ namespace FenteTia
             {
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
                 int cookie = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_ConnectionPoint == null)
                     {
                         Init();
                     }
                     sinkHelper = new DSoldevioCtlEvents2_SinkHelper();
-                    cookie = 0;
                     m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_RemoveDictionaryDelegate = value;
@@ -329,8 +318,7 @@ namespace FenteTia
             {
                 int count = default;
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_aEventSinkHelpers != null)
                     {
@@ -374,15 +362,13 @@ namespace FenteTia
             {
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
                 int cookie = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_ConnectionPoint == null)
                     {
                         Init();
                     }
                     sinkHelper = new DSoldevioCtlEvents2_SinkHelper();
-                    cookie = 0;
                     m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_ChangeDictionaryDelegate = value;
@@ -393,8 +379,7 @@ namespace FenteTia
             {
                 int count = default;
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_aEventSinkHelpers != null)
                     {
@@ -439,15 +424,13 @@ namespace FenteTia
             {
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
                 int cookie = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_ConnectionPoint == null)
                     {
                         Init();
                     }
                     sinkHelper = new DSoldevioCtlEvents2_SinkHelper();
-                    cookie = 0;
                     m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_UseAllDelegate = value;
@@ -458,8 +441,7 @@ namespace FenteTia
             {
                 int count = default;
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_aEventSinkHelpers != null)
                     {
@@ -503,15 +485,13 @@ namespace FenteTia
             {
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
                 int cookie = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_ConnectionPoint == null)
                     {
                         Init();
                     }
                     sinkHelper = new DSoldevioCtlEvents2_SinkHelper();
-                    cookie = 0;
                     m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_UnuseAllDelegate = value;
@@ -522,8 +502,7 @@ namespace FenteTia
             {
                 int count = default;
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_aEventSinkHelpers != null)
                     {
@@ -566,15 +545,13 @@ namespace FenteTia
             {
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
                 int cookie = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_ConnectionPoint == null)
                     {
                         Init();
                     }
                     sinkHelper = new DSoldevioCtlEvents2_SinkHelper();
-                    cookie = 0;
                     m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_ChangeDictIndexDelegate = value;
@@ -585,8 +562,7 @@ namespace FenteTia
             {
                 int count = default;
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_aEventSinkHelpers != null)
                     {
@@ -630,15 +606,13 @@ namespace FenteTia
             {
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
                 int cookie = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_ConnectionPoint == null)
                     {
                         Init();
                     }
                     sinkHelper = new DSoldevioCtlEvents2_SinkHelper();
-                    cookie = 0;
                     m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_ChangeDictInfoDelegate = value;
@@ -649,8 +623,7 @@ namespace FenteTia
             {
                 int count = default;
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_aEventSinkHelpers != null)
                     {
@@ -694,15 +667,13 @@ namespace FenteTia
             {
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
                 int cookie = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_ConnectionPoint == null)
                     {
                         Init();
                     }
                     sinkHelper = new DSoldevioCtlEvents2_SinkHelper();
-                    cookie = 0;
                     m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_BeforeRemoveDictionaryDelegate = value;
@@ -713,8 +684,7 @@ namespace FenteTia
             {
                 int count = default;
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_aEventSinkHelpers != null)
                     {
@@ -758,15 +728,13 @@ namespace FenteTia
             {
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
                 int cookie = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_ConnectionPoint == null)
                     {
                         Init();
                     }
                     sinkHelper = new DSoldevioCtlEvents2_SinkHelper();
-                    cookie = 0;
                     m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_OverwriteDictionaryDelegate = value;
@@ -777,8 +745,7 @@ namespace FenteTia
             {
                 int count = default;
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_aEventSinkHelpers != null)
                     {
@@ -822,15 +789,13 @@ namespace FenteTia
             {
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
                 int cookie = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_ConnectionPoint == null)
                     {
                         Init();
                     }
                     sinkHelper = new DSoldevioCtlEvents2_SinkHelper();
-                    cookie = 0;
                     m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_ChangeAllDictsDelegate = value;
@@ -841,8 +806,7 @@ namespace FenteTia
             {
                 int count = default;
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_aEventSinkHelpers != null)
                     {
@@ -886,15 +850,13 @@ namespace FenteTia
             {
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
                 int cookie = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_ConnectionPoint == null)
                     {
                         Init();
                     }
                     sinkHelper = new DSoldevioCtlEvents2_SinkHelper();
-                    cookie = 0;
                     m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_DeleteDictEntriesDelegate = value;
@@ -905,8 +867,7 @@ namespace FenteTia
             {
                 int count = default;
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_aEventSinkHelpers != null)
                     {
@@ -950,15 +911,13 @@ namespace FenteTia
             {
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
                 int cookie = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_ConnectionPoint == null)
                     {
                         Init();
                     }
                     sinkHelper = new DSoldevioCtlEvents2_SinkHelper();
-                    cookie = 0;
                     m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_AddTemplateDelegate = value;
@@ -969,8 +928,7 @@ namespace FenteTia
             {
                 int count = default;
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_aEventSinkHelpers != null)
                     {
@@ -1014,15 +972,13 @@ namespace FenteTia
             {
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
                 int cookie = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_ConnectionPoint == null)
                     {
                         Init();
                     }
                     sinkHelper = new DSoldevioCtlEvents2_SinkHelper();
-                    cookie = 0;
                     m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_RemoveTemplateDelegate = value;
@@ -1033,8 +989,7 @@ namespace FenteTia
             {
                 int count = default;
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_aEventSinkHelpers != null)
                     {
@@ -1078,15 +1033,13 @@ namespace FenteTia
             {
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
                 int cookie = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_ConnectionPoint == null)
                     {
                         Init();
                     }
                     sinkHelper = new DSoldevioCtlEvents2_SinkHelper();
-                    cookie = 0;
                     m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_ChangeTemplateNameDelegate = value;
@@ -1097,8 +1050,7 @@ namespace FenteTia
             {
                 int count = default;
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_aEventSinkHelpers != null)
                     {
@@ -1141,15 +1093,13 @@ namespace FenteTia
             {
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
                 int cookie = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_ConnectionPoint == null)
                     {
                         Init();
                     }
                     sinkHelper = new DSoldevioCtlEvents2_SinkHelper();
-                    cookie = 0;
                     m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_TemplateChangeDictsDelegate = value;
@@ -1160,8 +1110,7 @@ namespace FenteTia
             {
                 int count = default;
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_aEventSinkHelpers != null)
                     {
@@ -1205,15 +1154,13 @@ namespace FenteTia
             {
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
                 int cookie = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_ConnectionPoint == null)
                     {
                         Init();
                     }
                     sinkHelper = new DSoldevioCtlEvents2_SinkHelper();
-                    cookie = 0;
                     m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_TemplateChangeWWTsDelegate = value;
@@ -1224,8 +1171,7 @@ namespace FenteTia
             {
                 int count = default;
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_aEventSinkHelpers != null)
                     {
@@ -1269,15 +1215,13 @@ namespace FenteTia
             {
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
                 int cookie = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_ConnectionPoint == null)
                     {
                         Init();
                     }
                     sinkHelper = new DSoldevioCtlEvents2_SinkHelper();
-                    cookie = 0;
                     m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_TemplateChangePreProcsDelegate = value;
@@ -1288,8 +1232,7 @@ namespace FenteTia
             {
                 int count = default;
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_aEventSinkHelpers != null)
                     {
@@ -1333,15 +1276,13 @@ namespace FenteTia
             {
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
                 int cookie = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_ConnectionPoint == null)
                     {
                         Init();
                     }
                     sinkHelper = new DSoldevioCtlEvents2_SinkHelper();
-                    cookie = 0;
                     m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_TemplateChangePropertyDelegate = value;
@@ -1352,8 +1293,7 @@ namespace FenteTia
             {
                 int count = default;
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_aEventSinkHelpers != null)
                     {
@@ -1396,15 +1336,13 @@ namespace FenteTia
             {
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
                 int cookie = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_ConnectionPoint == null)
                     {
                         Init();
                     }
                     sinkHelper = new DSoldevioCtlEvents2_SinkHelper();
-                    cookie = 0;
                     m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_SetActiveDirectionDelegate = value;
@@ -1415,8 +1353,7 @@ namespace FenteTia
             {
                 int count = default;
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_aEventSinkHelpers != null)
                     {
@@ -1459,15 +1396,13 @@ namespace FenteTia
             {
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
                 int cookie = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_ConnectionPoint == null)
                     {
                         Init();
                     }
                     sinkHelper = new DSoldevioCtlEvents2_SinkHelper();
-                    cookie = 0;
                     m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_SetActiveTemplateDelegate = value;
@@ -1478,8 +1413,7 @@ namespace FenteTia
             {
                 int count = default;
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_aEventSinkHelpers != null)
                     {
@@ -1523,15 +1457,13 @@ namespace FenteTia
             {
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
                 int cookie = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_ConnectionPoint == null)
                     {
                         Init();
                     }
                     sinkHelper = new DSoldevioCtlEvents2_SinkHelper();
-                    cookie = 0;
                     m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_ChangeWWTsDelegate = value;
@@ -1542,8 +1474,7 @@ namespace FenteTia
             {
                 int count = default;
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_aEventSinkHelpers != null)
                     {
@@ -1587,15 +1518,13 @@ namespace FenteTia
             {
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
                 int cookie = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_ConnectionPoint == null)
                     {
                         Init();
                     }
                     sinkHelper = new DSoldevioCtlEvents2_SinkHelper();
-                    cookie = 0;
                     m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_ChangeUWsDelegate = value;
@@ -1606,8 +1535,7 @@ namespace FenteTia
             {
                 int count = default;
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_aEventSinkHelpers != null)
                     {
@@ -1651,15 +1579,13 @@ namespace FenteTia
             {
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
                 int cookie = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_ConnectionPoint == null)
                     {
                         Init();
                     }
                     sinkHelper = new DSoldevioCtlEvents2_SinkHelper();
-                    cookie = 0;
                     m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_ChangePreprocessorsDelegate = value;
@@ -1670,8 +1596,7 @@ namespace FenteTia
             {
                 int count = default;
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_aEventSinkHelpers != null)
                     {
@@ -1715,15 +1640,13 @@ namespace FenteTia
             {
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
                 int cookie = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_ConnectionPoint == null)
                     {
                         Init();
                     }
                     sinkHelper = new DSoldevioCtlEvents2_SinkHelper();
-                    cookie = 0;
                     m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_SetActiveDialectsDelegate = value;
@@ -1734,8 +1657,7 @@ namespace FenteTia
             {
                 int count = default;
                 DSoldevioCtlEvents2_SinkHelper sinkHelper = default;
-                var cdoLock = this;
-                lock (cdoLock)
+                lock (this)
                 {
                     if (m_aEventSinkHelpers != null)
                     {
