@@ -1634,10 +1634,10 @@ namespace ActionMan
             var fromApp = oldAS.aspnet_GetApplications().Where(x => x[1].String() == fromAppName).FirstOrDefault();
             if (fromApp == null)
                 throw new Exception("Application not exists in the old server");
-            var notIgnore = 0;
+            var totalRecords = 0;
             // All users of the old application are read in one page from 0 to Int32.MaxValue.
-            var userNames = oldAS.aspnet_Membership_GetAllUsers(fromAppName, 0, Int32.MaxValue, ref notIgnore).ToArray();
-            foreach (var rec in userNames)
+            var userRecords = oldAS.aspnet_Membership_GetAllUsers(fromAppName, 0, Int32.MaxValue, ref totalRecords).ToArray();
+            foreach (var rec in userRecords)
             {
                 var userN = rec[0].String();
                 var email = rec[1].String();
